@@ -1,0 +1,6 @@
+<%@ Page Language="C#" %>
+<html>
+<body>
+<asp:LoginName runat="server" />
+</body>
+</html>

@@ -1,0 +1,21 @@
+CREATE TABLE Users (
+  pId INTEGER PRIMARY KEY,
+  Username TEXT NOT NULL,
+  Password TEXT NOT NULL,
+  Email TEXT,
+  PasswordQuestion TEXT,
+  Comment TEXT,
+  IsApproved INTEGER NOT NULL DEFAULT 1,
+  IsLockedOut INTEGER NOT NULL DEFAULT 0,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  LastLoginDate DATETIME,
+  LastActivityDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  LastPasswordChangedDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  LastLockedOutDate DATETIME,
+  ApplicationName TEXT NOT NULL DEFAULT '/'
+);
+CREATE TABLE UsersInRoles (
+  Username TEXT NOT NULL,
+  Rolename TEXT NOT NULL,
+  ApplicationName TEXT NOT NULL DEFAULT '/'
+);
