@@ -21,7 +21,7 @@ public partial class Account_Login : System.Web.UI.Page
             RolesLabel.Text = HttpUtility.HtmlEncode(Roles);
             if (string.IsNullOrEmpty(Roles)) {
                 // A missing or empty role falls back to the administrator sign-in page.
-                Response.Redirect("Default.aspx?Roles=Administrator");
+                Response.Redirect("Login.aspx?Roles=Administrator");
             }
         }
     }
