@@ -30,10 +30,9 @@ public partial class Account_Login : System.Web.UI.Page
 
     protected void Login_Authenticate(object sender, AuthenticateEventArgs e)
     {
-        string Roles = HttpUtility.HtmlDecode(RolesLabel.Text.ToString());
+        string Roles = HttpUtility.HtmlDecode(RolesLabel.Text);
         if (Membership.ValidateUser(Login.UserName, Login.Password))
         {
-            MembershipUser myObject = Membership.GetUser(Login.UserName);
             // A valid password is not enough; the user must also hold the role named in the
             // address.
             if (System.Web.Security.Roles.IsUserInRole(Login.UserName, Roles))
